@@ -90,6 +90,8 @@ namespace Siemens.VirtualPlatform.Frontend.WCF
                 catch (AbandonedMutexException ex)
                 {
                     SLBTracer.Text(SLBTraceLevelProvider.Err(), "Could not wait for mutex, cannot determine if middleware is ready!: {0}", ex);
+                    // The wait still acquired the mutex; release it for the middleware and other waiters.
+                    mutex.ReleaseMutex();
                     return false;
                 }
                 catch (InvalidOperationException ex)

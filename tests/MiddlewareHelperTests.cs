@@ -48,5 +48,31 @@ namespace Siemens.VirtualPlatform.Frontend.WCF.Tests
                 }
             }
         }
+
+        [Fact]
+        public void AfterAnAbandonedMutexTheHelperLeavesItFree()
+        {
+            // Plays a middleware that ended while holding the mutex; the handle stays open here.
+            Mutex abandoned = null;
+            var middleware = new Thread(() => abandoned = new Mutex(true, "Global\\VMxSyncSystem"));
+            middleware.Start();
+            middleware.Join();
+            using (abandoned)
+            {
+                Assert.False(new VMxMiddlewareHelper().WaitForMiddlewareToGetReady());
+                bool free = false;
+                var waiter = new Thread(() =>
+                {
+                    free = abandoned.WaitOne(0);
+                    if (free)
+                    {
+                        abandoned.ReleaseMutex();
+                    }
+                });
+                waiter.Start();
+                waiter.Join();
+                Assert.True(free);
+            }
+        }
     }
 }
