@@ -1,6 +1,5 @@
-using Siemens.VirtualPlatform.Frontend.WCF;
 using System;
-using System.Runtime.CompilerServices;
+using Siemens.VirtualPlatform.Middleware.Interfaces;
 
 namespace Siemens.VirtualPlatform.Frontend.WCF
 {
@@ -9,7 +8,7 @@ namespace Siemens.VirtualPlatform.Frontend.WCF
         /// <summary>
         /// The outer result reports the call itself; the inner one carries the project path answer.
         /// </summary>
-        Middleware.Interfaces.IVCResult<Middleware.Interfaces.IVCResult<string>> GetProjectToOpenOnStartup();
-        Middleware.Interfaces.IVCResult<System.Guid> GetGuid();
+        IVCResult<IVCResult<string>> GetProjectToOpenOnStartup();
+        IVCResult<Guid> GetGuid();
     }
 }
