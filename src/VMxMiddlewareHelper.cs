@@ -14,7 +14,7 @@ namespace Siemens.VirtualPlatform.Frontend.WCF
         /// Try to open existing mutex
         /// </summary>
         /// <param name="mutex">Mutex which is returned</param>
-        private bool TryOpenExisting(out System.Threading.Mutex mutex)
+        private bool TryOpenExisting(out Mutex mutex)
         {
             mutex = null;
             bool opened = false;

@@ -3,8 +3,6 @@ using Siemens.VirtualPlatform.Middleware.Interfaces;
 
 namespace Siemens.VirtualPlatform.Frontend.WCF
 {
-    using Siemens.VirtualPlatform.Middleware.Interfaces;
-
     /// <summary>
     /// Holds version information in a major.minor format including service packs and hotfix
     /// </summary>
