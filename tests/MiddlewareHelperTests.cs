@@ -5,7 +5,7 @@ using Xunit;
 namespace Siemens.VirtualPlatform.Frontend.WCF.Tests
 {
     /// <summary>
-    /// Waiting for the middleware; in one class, since both tests use the one named mutex.
+    /// Waiting for the middleware; in one class, since all its tests use the one named mutex.
     /// </summary>
     public class MiddlewareHelperTests
     {
